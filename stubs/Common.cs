@@ -1,0 +1,47 @@
+// Stand-in for the host client's common library (BRITEREX.Common), written from the callers in
+// src/: only the members src/ calls.
+using System;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace BRITEREX.Common
+{
+    public class OException : Exception
+    {
+        public OException(string message, string detail, bool log)
+            : base(message + "：" + detail)
+        {
+        }
+
+        public OException(string message, Exception inner, bool log)
+            : base(message, inner)
+        {
+        }
+    }
+
+    public static class FormHelper
+    {
+        public static string ObjectSerializeXml(object obj)
+        {
+            using (var writer = new StringWriter())
+            {
+                new XmlSerializer(obj.GetType()).Serialize(writer, obj);
+                return writer.ToString();
+            }
+        }
+
+        public static T XmlDeserializeObject<T>(this string xml)
+        {
+            using (var reader = new StringReader(xml))
+            {
+                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+            }
+        }
+
+        /// <summary>The time of day as HHmmss: 16:30:00 gives 163000.</summary>
+        public static int TimeToInt(this DateTime time)
+        {
+            return time.Hour * 10000 + time.Minute * 100 + time.Second;
+        }
+    }
+}
