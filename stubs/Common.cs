@@ -2,6 +2,8 @@
 // src/: only the members src/ calls.
 using System;
 using System.IO;
+using System.Text;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace BRITEREX.Common
@@ -23,11 +25,11 @@ namespace BRITEREX.Common
     {
         public static string ObjectSerializeXml(object obj)
         {
-            using (var writer = new StringWriter())
-            {
+            // Declared as UTF-8, the encoding File.WriteAllText gives the string.
+            var stream = new MemoryStream();
+            using (var writer = XmlWriter.Create(stream, new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) }))
                 new XmlSerializer(obj.GetType()).Serialize(writer, obj);
-                return writer.ToString();
-            }
+            return Encoding.UTF8.GetString(stream.ToArray());
         }
 
         public static T XmlDeserializeObject<T>(this string xml)
