@@ -93,6 +93,9 @@ public class PositionTextExportTests
         var folder = Path.Combine(Root, "auto", "new");
         ExportParam.InstanceLocal.ExportPath = folder;
         ExportParam.InstanceLocal.AutoExport = 0;
+        // The check runs once a second and matches the second exactly: start the ticks mid-second
+        // so that their small drift cannot step over the set one.
+        Thread.Sleep(1500 - DateTime.Now.Millisecond);
         ExportParam.InstanceLocal.AutoExportTime = DateTime.Now.AddSeconds(3).ToString("HH:mm:ss");
         PositionTextExport export;
         using (var view = Open(out export))
