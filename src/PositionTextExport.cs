@@ -16,6 +16,9 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
 
         private IPositionTextExportPresenter _pre;
 
+        // SysTime at the previous auto-export check.
+        private int _lastSysTime;
+
         #endregion
 
         #region 初始化
@@ -53,6 +56,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
                 chkAutoImport.Checked = false;
 
             // The auto-export check is polled every 1000 ms; base.OnLoad is called again below.
+            _lastSysTime = GContext.Get<IAppSession>().BizDate.SysTime;
             RegisterAutoRunHandler(AutoExport, 1000, true);
             base.OnLoad(e);
         }
@@ -65,14 +69,17 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
         private void AutoExport()
         {
             if (IsDisposed) return;
+            var sysTime = GContext.Get<IAppSession>().BizDate.SysTime;
+            var lastSysTime = _lastSysTime;
+            _lastSysTime = sysTime;
             // The stored path is shown only if the file still exists; otherwise the link and
             // preview stay empty.
             if (!chkAutoImport.Checked) return;
-            var sysTime = GContext.Get<IAppSession>().BizDate.SysTime;
 
-            // The picker time and SysTime are compared for exact equality, so with the one-second
-            // tick a missed or delayed tick skips that day's export.
-            if (sysTime == autoExportTime.Value.TimeToInt())
+            // Exports on the first tick at or past the picker time, so a delayed tick still exports
+            // and a second tick in the same second does not; a tick past midnight starts a new day.
+            var setTime = autoExportTime.Value.TimeToInt();
+            if (setTime <= sysTime && (setTime > lastSysTime || sysTime < lastSysTime))
             {
                 Export(true);
             }

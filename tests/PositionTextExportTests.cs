@@ -87,22 +87,25 @@ public class PositionTextExportTests
     }
 
     [Fact]
-    public void AutoExportCreatesTheFolderAndWritesTheFileAtTheSetTime()
+    public void AutoExportCreatesTheFolderAndWritesTheFileOnceWhenTheTickPassingTheSetTimeIsLate()
     {
         File.WriteAllLines(Holdings, new[] { "US0000000001|1200|US|US|EXAMPLE CORP|STOCK" });
         var folder = Path.Combine(Root, "auto", "new");
         ExportParam.InstanceLocal.ExportPath = folder;
         ExportParam.InstanceLocal.AutoExport = 0;
-        // The check runs once a second and matches the second exactly: start the ticks mid-second
-        // so that their small drift cannot step over the set one.
-        Thread.Sleep(1500 - DateTime.Now.Millisecond);
-        ExportParam.InstanceLocal.AutoExportTime = DateTime.Now.AddSeconds(3).ToString("HH:mm:ss");
         PositionTextExport export;
         using (var view = Open(out export))
         {
+            ((DateTimePicker)view.Controls.Find("autoExportTime", true)[0]).Value = DateTime.Now.AddSeconds(1);
+            // A busy UI thread holds back every tick over the set second.
+            Thread.Sleep(2000);
             var path = Path.Combine(folder, FileName());
             PumpUntil(() => Shown(view, "linkPath") == path, 10);
             Assert.Equal("EOF|1", File.ReadAllLines(path).Last());
+            // A second export on a later tick would first move this file to bak/.
+            var later = DateTime.Now.AddSeconds(2);
+            PumpUntil(() => DateTime.Now > later, 3);
+            Assert.Empty(Directory.GetFiles(Path.Combine(folder, "bak")));
         }
     }
 
