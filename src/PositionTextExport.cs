@@ -48,9 +48,9 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
                 TxtLoad(path);
             }
             //是否自动导出
-            var autoExport1 = ExportParam.InstanceLocal.AutoExport;
+            var autoExport = ExportParam.InstanceLocal.AutoExport;
             // 0 enables auto export; any other stored value disables it.
-            if (autoExport1 == 0)
+            if (autoExport == 0)
                 chkAutoImport.Checked = true;
             else
                 chkAutoImport.Checked = false;

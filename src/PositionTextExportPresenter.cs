@@ -98,13 +98,13 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
                         Directory.CreateDirectory(exportBakPath);
                     }
 
-                    DirectoryInfo directoryInfo1 = new DirectoryInfo(exportBakPath);
-                    var exportPath = directoryInfo1.Parent.FullName;
+                    DirectoryInfo bakDirectoryInfo = new DirectoryInfo(exportBakPath);
+                    var exportPath = bakDirectoryInfo.Parent.FullName;
 
-                    DirectoryInfo directoryInfo2 = new DirectoryInfo(exportPath);
+                    DirectoryInfo exportDirectoryInfo = new DirectoryInfo(exportPath);
                     // Only the top folder is scanned, so files already in bak are not moved again;
                     // a copy with the same name in bak is overwritten.
-                    var fileList = directoryInfo2.GetFiles("*.txt").ToList();
+                    var fileList = exportDirectoryInfo.GetFiles("*.txt").ToList();
                     foreach (var file in fileList)
                     {
                         file.CopyTo(Path.Combine(exportBakPath, file.Name), true);
