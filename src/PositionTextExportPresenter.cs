@@ -38,9 +38,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
         }
         private void ExportInner(AsyncContext context, string path,bool isAuto)
         {
-            List<PositionExportEntity> list = new List<PositionExportEntity>();
-
-            list = _dataService.QueryInfo();
+            List<PositionExportEntity> list = _dataService.QueryInfo();
             // A null result ends the export silently, with no file and no completion call.
             if (list == null)
             {
@@ -66,7 +64,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
 
             // The file name must contain an underscore or dot before the date, e.g.
             // "POS_20240101.txt" gives "20240101"; a name with neither throws IndexOutOfRange.
-            string dateStr = Path.GetFileNameWithoutExtension(path).ToString().Split(new char[] { '_', '.' })[1];
+            string dateStr = Path.GetFileNameWithoutExtension(path).Split(new char[] { '_', '.' })[1];
             string headF = "0|" + dateStr;
 
             string headL = "0|ISIN|TD POSITION|ISSUE_COUNTRY(ISO)|ISSUER_COUNTRY(ISO)|" +
@@ -76,8 +74,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
 
             foreach (PositionExportEntity entity in list)
             {
-                string rowStr = entity.ToString();
-                strings.Add(rowStr);
+                strings.Add(entity.ToString());
             }
 
             // Row count excludes the two header lines, so it equals the number of holdings; zero
