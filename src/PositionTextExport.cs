@@ -42,6 +42,8 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             autoExportTime.Value = autoExportTimeV;
             //获取最后一次导出路径，然后反显内容
             var path = ExportParam.InstanceLocal.LastExportPath;
+            // The stored path is shown only if the file still exists; otherwise the link and
+            // preview stay empty.
             if (File.Exists(path))
             {
                 linkPath.Text = path;
@@ -55,8 +57,8 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             else
                 chkAutoImport.Checked = false;
 
-            // The auto-export check is polled every 1000 ms; base.OnLoad is called again below.
             _lastSysTime = GContext.Get<IAppSession>().BizDate.SysTime;
+            // The auto-export check is polled every 1000 ms; base.OnLoad is called again below.
             RegisterAutoRunHandler(AutoExport, 1000, true);
             base.OnLoad(e);
         }
@@ -72,8 +74,6 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             var sysTime = GContext.Get<IAppSession>().BizDate.SysTime;
             var lastSysTime = _lastSysTime;
             _lastSysTime = sysTime;
-            // The stored path is shown only if the file still exists; otherwise the link and
-            // preview stay empty.
             if (!chkAutoImport.Checked) return;
 
             // Exports on the first tick at or past the picker time, so a delayed tick still exports
