@@ -91,7 +91,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             // 
             // btnExport
             // 
-            this.btnExport.ButtonStyleEx = ((BRITEREX.BaseControlWF.FlatButtonStyleEx)(FlatButtonStyleEx.e_ButtonS));
+            this.btnExport.ButtonStyleEx = FlatButtonStyleEx.e_ButtonS;
             this.btnExport.DialogName = null;
             this.btnExport.Font = new System.Drawing.Font("Arial", 10F);
             this.btnExport.Location = new System.Drawing.Point(453, 8);
@@ -126,7 +126,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             // 
             // btnOpen
             // 
-            this.btnOpen.ButtonStyleEx = ((BRITEREX.BaseControlWF.FlatButtonStyleEx)(FlatButtonStyleEx.e_ButtonQ));
+            this.btnOpen.ButtonStyleEx = FlatButtonStyleEx.e_ButtonQ;
             this.btnOpen.DialogName = null;
             this.btnOpen.Font = new System.Drawing.Font("Arial", 9F);
             this.btnOpen.Location = new System.Drawing.Point(76, 9);
@@ -140,7 +140,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             // 
             // btnSelectPath
             // 
-            this.btnSelectPath.ButtonStyleEx = ((BRITEREX.BaseControlWF.FlatButtonStyleEx)(FlatButtonStyleEx.e_ButtonQ));
+            this.btnSelectPath.ButtonStyleEx = FlatButtonStyleEx.e_ButtonQ;
             this.btnSelectPath.DialogName = null;
             this.btnSelectPath.Font = new System.Drawing.Font("Arial", 9F);
             this.btnSelectPath.Location = new System.Drawing.Point(10, 9);
@@ -157,7 +157,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             this.oSeparateLabel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.oSeparateLabel1.Location = new System.Drawing.Point(0, 45);
             this.oSeparateLabel1.Name = "oSeparateLabel1";
-            this.oSeparateLabel1.SeparateLine3 = ((BRITEREX.BaseControlWF.OBorderColorStyle)(OBorderColorStyle.SecondBottomBorder));
+            this.oSeparateLabel1.SeparateLine3 = OBorderColorStyle.SecondBottomBorder;
             this.oSeparateLabel1.Size = new System.Drawing.Size(1004, 2);
             this.oSeparateLabel1.TabIndex = 2;
             this.oSeparateLabel1.UseBorderColorStyle = true;
@@ -187,7 +187,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             // 
             // oLabelSeparatorLine1
             // 
-            this.oLabelSeparatorLine1.BackColorStyle = ((BRITEREX.BaseControlWF.OUserControl.UserctrlBackColorEnums)(OUserControl.UserctrlBackColorEnums.FloatButtonBackColorStyle));
+            this.oLabelSeparatorLine1.BackColorStyle = OUserControl.UserctrlBackColorEnums.FloatButtonBackColorStyle;
             this.oLabelSeparatorLine1.Font = new System.Drawing.Font("Arial", 9F);
             this.oLabelSeparatorLine1.IsLineVisible = false;
             this.oLabelSeparatorLine1.LabelInterval = 0;
@@ -195,14 +195,14 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             this.oLabelSeparatorLine1.LineInterval = 0;
             this.oLabelSeparatorLine1.LineLabelInterval = 0;
             this.oLabelSeparatorLine1.LineSize = new System.Drawing.Size(1, 5);
-            this.oLabelSeparatorLine1.LineStyle = ((BRITEREX.BaseControlWF.LineType)(LineType.InLine));
+            this.oLabelSeparatorLine1.LineStyle = LineType.InLine;
             this.oLabelSeparatorLine1.Location = new System.Drawing.Point(10, 8);
             this.oLabelSeparatorLine1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.oLabelSeparatorLine1.MaximumSize = new System.Drawing.Size(1300, 23);
             this.oLabelSeparatorLine1.MinimumSize = new System.Drawing.Size(100, 23);
             this.oLabelSeparatorLine1.Name = "oLabelSeparatorLine1";
             this.oLabelSeparatorLine1.Size = new System.Drawing.Size(100, 23);
-            this.oLabelSeparatorLine1.SkinType = ((BRITEREX.BaseControlWF.SkinType)(SkinType.Default));
+            this.oLabelSeparatorLine1.SkinType = SkinType.Default;
             this.oLabelSeparatorLine1.TabIndex = 0;
             this.oLabelSeparatorLine1.TabStop = false;
             // 
@@ -211,7 +211,7 @@ namespace BRITEREX.Menu.Manage.PositionTextExport
             this.oSeparateLabel2.Dock = System.Windows.Forms.DockStyle.Top;
             this.oSeparateLabel2.Location = new System.Drawing.Point(0, 77);
             this.oSeparateLabel2.Name = "oSeparateLabel2";
-            this.oSeparateLabel2.SeparateLine3 = ((BRITEREX.BaseControlWF.OBorderColorStyle)(OBorderColorStyle.SecondBottomBorder));
+            this.oSeparateLabel2.SeparateLine3 = OBorderColorStyle.SecondBottomBorder;
             this.oSeparateLabel2.Size = new System.Drawing.Size(1004, 2);
             this.oSeparateLabel2.TabIndex = 4;
             this.oSeparateLabel2.UseBorderColorStyle = true;
